@@ -69,9 +69,7 @@ namespace IExcel
         {
             if (System.IO.File.Exists(_excelfile) == true && System.IO.File.Exists(_stufile))
             {
-                ArrayList errorStr = new ArrayList();
-                DataTable newdt = new DataTable();
-                newdt = Public.importExcelToDataSet(_excelfile);
+                DataTable newdt = Public.importExcelToDataSet(_excelfile);
                 ScoreInterface.parameter[] pars = Public.topar(newdt);
                 ScoreInterface.Grade mGrade = new Grade(pars, _stufile);
                 ScoreInterface.ExcelCls excelCls = new ExcelCls();
@@ -80,7 +78,7 @@ namespace IExcel
 
                 _sumscore = mGrade.SumScore;
                 _scorecount = mGrade.scorecount;
-                errorStr = mGrade.errorstr;
+                ArrayList errorStr = mGrade.errorstr;
                 _Error = new string[errorStr.Count];
                 for (int i = 0; i < errorStr.Count; i++)
                 {
