@@ -67,7 +67,7 @@ namespace IExcel
 
         public void AccountScore()
         {
-            if (System.IO.File.Exists(_excelfile) == true && System.IO.File.Exists(_stufile))
+            if (System.IO.File.Exists(_excelfile) && System.IO.File.Exists(_stufile))
             {
                 DataTable newdt = Public.importExcelToDataSet(_excelfile);
                 ScoreInterface.parameter[] pars = Public.topar(newdt);
